@@ -224,18 +224,18 @@ namespace Algorithm
         }
 
         /// <summary>
-        /// Every environment grade returns 15 here, and isSlab does not change the result.
+        /// Minimum cover in mm: isSlab for slabs, walls and shells, otherwise beams and columns.
         /// </summary>
         public static float getCOfConcrete(EnvironmentGrade grade, bool isSlab)
         {
             float c = 0.0f;
             switch (grade)
             {
-                case EnvironmentGrade.First: c = 15; break;
-                case EnvironmentGrade.Seconda: c = 15; break;
-                case EnvironmentGrade.Secondb: c = 15; break;
-                case EnvironmentGrade.Thirda: c = 15; break;
-                case EnvironmentGrade.Thirdb: c = 15; break;
+                case EnvironmentGrade.First: c = isSlab ? 15 : 20; break;
+                case EnvironmentGrade.Seconda: c = isSlab ? 20 : 25; break;
+                case EnvironmentGrade.Secondb: c = isSlab ? 25 : 35; break;
+                case EnvironmentGrade.Thirda: c = isSlab ? 30 : 40; break;
+                case EnvironmentGrade.Thirdb: c = isSlab ? 40 : 50; break;
             }
 
             return c;
@@ -256,32 +256,40 @@ namespace Algorithm
         }
 
         /// <summary>
-        /// Ultimate compressive strain falls by 0.00001 for each unit of fck above 50 and is capped
-        /// at 0.0033. C80 (fck 50.2) gives 0.003298; C50 (fck 32.4) would give 0.003476 and is
-        /// capped to 0.0033.
+        /// Ultimate compressive strain falls by 0.00001 for each unit of the cube strength fcu,k
+        /// (the grade number) above 50 and is capped at 0.0033. C80 gives 0.0030.
         /// </summary>
         public static double getE_cuOfConcrete(ConcreteType type)
         {
             double E_cu = 0.0;
-            double fck = getFckOfConcrete(type);
-            E_cu = 0.0033 - (fck - 50) / 100000.0;
+            double fcuk = getGradeOfConcrete(type);
+            E_cu = 0.0033 - (fcuk - 50) / 100000.0;
             if (E_cu > 0.0033) E_cu = 0.0033;
 
             return E_cu;
         }
 
         /// <summary>
-        /// Treats the integer value of ConcreteType as the grade number, so the enum values must
-        /// stay equal to the grade. Up to C50 the result is 0.8, C80 gives 0.74, and between them
-        /// it is linear: C65 gives 0.8 - (15/30)×0.06 = 0.77.
+        /// The grade number is read from the member's name, C10 included; UserDefine counts as 0.
+        /// </summary>
+        private static int getGradeOfConcrete(ConcreteType type)
+        {
+            int grade = 0;
+            int.TryParse(type.ToString().Substring(1), out grade);
+            return grade;
+        }
+
+        /// <summary>
+        /// Up to C50 the result is 0.8, C80 gives 0.74, and between them it is linear: C65 gives
+        /// 0.8 - (15/30)×0.06 = 0.77.
         /// </summary>
         public static double getBeta1OfConcrete(ConcreteType type)
         {
             double beta1 = 0.0;
 
-            if ((int)type <= 50) beta1 = 0.8;
+            if (getGradeOfConcrete(type) <= 50) beta1 = 0.8;
             else if (type == ConcreteType.C80) beta1 = 0.74;
-            else beta1 = 0.8 - (((int)type - 50) / 30.0) * 0.06;
+            else beta1 = 0.8 - ((getGradeOfConcrete(type) - 50) / 30.0) * 0.06;
 
             return beta1;
         }
@@ -293,9 +301,9 @@ namespace Algorithm
         {
             double alpha1 = 0.0;
 
-            if ((int)type <= 50) alpha1 = 1;
+            if (getGradeOfConcrete(type) <= 50) alpha1 = 1;
             else if (type == ConcreteType.C80) alpha1 = 0.94;
-            else alpha1 = 1 - (((int)type - 50) / 30.0) * 0.06;
+            else alpha1 = 1 - ((getGradeOfConcrete(type) - 50) / 30.0) * 0.06;
 
             return alpha1;
         }
@@ -307,9 +315,9 @@ namespace Algorithm
         {
             double betac = 0.0;
 
-            if ((int)type <= 50) betac = 1;
+            if (getGradeOfConcrete(type) <= 50) betac = 1;
             else if (type == ConcreteType.C80) betac = 0.8;
-            else betac = 1 - (((int)type - 50.0) / 30) * 0.2;
+            else betac = 1 - ((getGradeOfConcrete(type) - 50.0) / 30) * 0.2;
 
             return betac;
         }
@@ -328,7 +336,7 @@ namespace Algorithm
                 if (isBigLoad) smax = 150;
                 else smax = 200;
             }
-            else if (h < 500)
+            else if (h <= 500)
             {
                 if (isBigLoad) smax = 200;
                 else smax = 300;
@@ -390,6 +398,8 @@ namespace Algorithm
                 fy = 0.4;
             else if (L0 / b <= 38)
                 fy = 0.36;
+            else if (L0 / b <= 40)
+                fy = 0.32;
             else if (L0 / b <= 42)
                 fy = 0.29;
             else if (L0 / b <= 44)
