@@ -534,12 +534,11 @@ namespace Algorithm
 
         public override void calculation()
         {
-            // Replaces the degree fields with radians in place.
-            angle1 = MathTools.Deg2Rad(angle1);
-            angle2 = MathTools.Deg2Rad(angle2);
+            double rad1 = MathTools.Deg2Rad(angle1);
+            double rad2 = MathTools.Deg2Rad(angle2);
 
-            double rj = (angle1 - angle2) / 2;
-            h = 2 * c * Math.Sin(angle1) * Math.Cos(angle2) / (density*Math.Sin(rj) * Math.Sin(rj));
+            double rj = (rad1 - rad2) / 2;
+            h = 2 * c * Math.Sin(rad1) * Math.Cos(rad2) / (density*Math.Sin(rj) * Math.Sin(rj));
         }
 
         public override List<string> simpleResultOutput()
@@ -745,13 +744,12 @@ namespace Algorithm
 
         public override void calculation()
         {
-            // Q is entered in m³/h and changed to m³/s here, in the field itself, before the
-            // formula uses it.
-            Q /= 3600;   //化为s
+            // Q is entered in m³/h and changed to m³/s here before the formula uses it.
+            double q = Q / 3600;   //化为s
 
             // With the defaults: Q ≈ 0.015278 m³/s, 2Q/A ≈ 2.490, √(2·9.8·1.5) ≈ 5.422, giving
             // Ftmax ≈ 2.449 × 2 × 0.015278 × 7.912 ≈ 0.592 kN.
-            Ftmax = (density/9.8) * b *Q * (2 * Q / A + Math.Sqrt(2 * 9.8 * h));
+            Ftmax = (density/9.8) * b *q * (2 * q / A + Math.Sqrt(2 * 9.8 * h));
         }
 
         public override List<string> simpleResultOutput()

@@ -14,12 +14,7 @@ namespace Algorithm
         {
             // With the defaults: (80 + 0.5 × 12) / 24 ≈ 3.58 m. density2 of 0 gives infinity.
             hc = (p + Hw * density1) / density2;
-            // isRight is never reset to true, so a warning from an earlier low result carries over
-            // to later runs.
-            if (hc < 3)
-            {
-                isRight = false;
-            }
+            isRight = hc >= 3;
         }
         public override List<string> simpleResultOutput()
         {

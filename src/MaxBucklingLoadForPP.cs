@@ -15,15 +15,14 @@ namespace Algorithm
 
         public override void calculation()
         {
-            E *= 1000;
+            double e = E * 1000;
             // l0 is in metres and i in centimetres, hence the ×100. Defaults: 10.5×100/10.115 ≈
             // 103.8, which is above 100.
             lamda = l0 * 100 / i;
-            if (lamda > 100)
-                isRight = true;
+            isRight = lamda > 100;
             // Always computed, but the output reports Pcr only when the slenderness exceeds 100,
             // where the Euler formula applies.
-            Pcr = Math.PI * Math.PI * E * I / (l0 * l0);
+            Pcr = Math.PI * Math.PI * e * I / (l0 * l0);
         }
         public override List<String> simpleResultOutput()
         {

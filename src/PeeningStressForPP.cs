@@ -49,17 +49,17 @@ namespace Algorithm
                                          
         public override void calculation()
         {
-            // The moduli are scaled in place by 1000, so they are entered in thousands of the unit
-            // used in the stress.
-            EH *= 1000;
-            EC *= 1000;
-            E *= 1000;
+            // The moduli are scaled by 1000, so they are entered in thousands of the unit used in
+            // the stress.
+            double eH = EH * 1000;
+            double eC = EC * 1000;
+            double eP = E * 1000;
 
             // en1 and en2 are the transfer terms for hammer-to-pad and pad-to-pile, each 1 plus an
             // area ratio times the square root of the modulus·density ratio.
-            double en1 = 1 + AC / AH * Math.Sqrt(EC * densityC / ( EH * densityH));
-            double en2 = 1 + A / AC * Math.Sqrt(E * densityP / ( EC * densityC));
-            double en3 = Math.Sqrt(2 * e * E * densityP *  H);
+            double en1 = 1 + AC / AH * Math.Sqrt(eC * densityC / ( eH * densityH));
+            double en2 = 1 + A / AC * Math.Sqrt(eP * densityP / ( eC * densityC));
+            double en3 = Math.Sqrt(2 * e * eP * densityP *  H);
 
             // a scales the result and e sits under the square root of the energy term.
             p = a * en3 / (en1 * en2);

@@ -11,14 +11,9 @@ namespace Algorithm
         public bool isRight = true;
         public override void calculation()
         {
-            I /= 100;
-            r = 0.85 * K * J / I;
-            // isRight is only ever cleared, so once a result falls outside 2.5–4 m the warning
-            // stays even after a later in-range result.
-            if (r < 2.5 || r > 4)
-            {
-                isRight = false;
-            }
+            double i = I / 100;
+            r = 0.85 * K * J / i;
+            isRight = r >= 2.5 && r <= 4;
         }
         public override List<string> simpleResultOutput()
         {

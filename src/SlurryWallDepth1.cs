@@ -23,20 +23,18 @@ namespace Algorithm
         public double Hcr;
         public override void calculation()
         {
-            // The angle is converted to radians in place, so calling calculation() twice converts
-            // the angle a second time.
-            angle = MathTools.Deg2Rad(angle);
+            double rad = MathTools.Deg2Rad(angle);
             switch (type)
             {
                 case CalculationType.WithoutSlurry:
                     // With the defaults and no slurry: 394 / 29.25 / tan 45° ≈ 13.47 m.
-                    Hcr = (4 * Su - 2 * q) / (density1 * K0) / System.Math.Tan(angle / 2);
+                    Hcr = (4 * Su - 2 * q) / (density1 * K0) / System.Math.Tan(rad / 2);
 
                     break;
                 case CalculationType.WithSlurry:
                     // With slurry, the density difference sets the result: 394 / (8.3 × 1.5) ≈
                     // 31.65 m. Equal densities divide by zero.
-                    Hcr = (4 * Su - 2 * q) / ((density1 - density2) * K0) / System.Math.Tan(angle / 2);
+                    Hcr = (4 * Su - 2 * q) / ((density1 - density2) * K0) / System.Math.Tan(rad / 2);
                     break;
             }
         }

@@ -18,19 +18,17 @@ namespace Algorithm
         public double Ks;
         public override void calculation()
         {
-            // Both angles are converted to radians in place, so a repeated call converts them
-            // again.
-            angle1 = MathTools.Deg2Rad(angle1);
-            angle2 = MathTools.Deg2Rad(angle2);
+            double rad1 = MathTools.Deg2Rad(angle1);
+            double rad2 = MathTools.Deg2Rad(angle2);
             switch (type)
             {
                 case CalculationType.WithoutSlurry:
                     // With the defaults, tan 28° / tan 90° is a tiny value, because tan of π/2 in
                     // double is huge but finite.
-                    Ks = System.Math.Tan(angle2) / System.Math.Tan(angle1);
+                    Ks = System.Math.Tan(rad2) / System.Math.Tan(rad1);
                     // Any angle1 within 0.1 rad of 1.57 (about 84°–96°) forces Ks to 0, which
                     // later reports the wall as unstable.
-                    if (System.Math.Abs(angle1 - 1.57) < 0.1)
+                    if (System.Math.Abs(rad1 - 1.57) < 0.1)
                     {
                         Ks = 0;
                     }
@@ -38,7 +36,7 @@ namespace Algorithm
                 case CalculationType.WithSlurry:
                     // With the defaults: 2 × √(19.3 × 11.3) / 8 × tan 28° ≈ 2 × 14.77 / 8 × 0.532
                     // ≈ 1.96. Equal densities divide by zero.
-                    Ks = 2 * System.Math.Sqrt(density1 * density2) / (density1 - density2) * System.Math.Tan(angle2);
+                    Ks = 2 * System.Math.Sqrt(density1 * density2) / (density1 - density2) * System.Math.Tan(rad2);
 
                     break;
             }

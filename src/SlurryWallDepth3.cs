@@ -14,15 +14,13 @@ namespace Algorithm
         public double Ks;
         public override void calculation()
         {
-            // angle, density1 and density2 are all changed in place, so each further call converts
-            // the angle again and subtracts another 10.
-            angle = MathTools.Deg2Rad(angle);
-            density1 -= 10;
-            density2 -= 10;
+            double rad = MathTools.Deg2Rad(angle);
+            double d1 = density1 - 10;
+            double d2 = density2 - 10;
             // With the defaults: 2 × √(9.3 × 1.3) / 8 × tan 28° ≈ 2 × 3.477 / 8 × 0.532 ≈ 0.46,
             // which reports unstable. A reduced density at or below 0 gives NaN or a division by
             // zero.
-            Ks = 2 * System.Math.Sqrt(density1 * density2) / (density1 - density2) * System.Math.Tan(angle);
+            Ks = 2 * System.Math.Sqrt(d1 * d2) / (d1 - d2) * System.Math.Tan(rad);
         }
         public override List<string> simpleResultOutput()
         {

@@ -23,14 +23,14 @@ namespace Algorithm
         public double H;
         public override void calculation()
         {
+            double a1 = a;
             if (type == CalculationType.WaterUser)
             {
-                // In WaterUser mode a is forced to 0 and stays 0 after the call, so switching back
-                // to WaterTower keeps a at 0 unless it is set again.
-                a = 0;
+                // In WaterUser mode a counts as 0.
+                a1 = 0;
             }
             // With the defaults: 5 - 3 + 6 + 2 + 12 + 2 = 24 m.
-            H = Z1 - Z2 + H1 + a + sumOfLoss + h;
+            H = Z1 - Z2 + H1 + a1 + sumOfLoss + h;
         }
         public override List<string> simpleResultOutput()
         {
