@@ -978,7 +978,7 @@ namespace Algorithm
             ral.calculation();
             ll = coef * ral.multiple * d;
             // The lap length in d is rounded to a whole number, with halves going up. The printed
-            // length is multiple×d, while the 300 mm check in the output uses the unrounded ll.
+            // length is multiple×d, and the 300 mm check in the output uses that same figure.
             multiple = Math.Round(ll / d, 0, MidpointRounding.AwayFromZero);
         }
 
@@ -1000,7 +1000,7 @@ namespace Algorithm
                     break;
             }
             output.Add("="+multiple+"d");
-            if (ll >= 300) output.Add("="+MathTools.RoundStr(multiple*d,true)+"mm≥300mm");
+            if (multiple * d >= 300) output.Add("="+MathTools.RoundStr(multiple*d,true)+"mm≥300mm");
             else output.Add("="+MathTools.RoundStr(multiple * d, true) + "mm＜300mm");
 
             return output;

@@ -122,8 +122,8 @@ namespace Algorithm
 
             }
             sb.Add("="+multiple+"d");
-            // The 200 mm comparison uses the unrounded la, while the printed figure is multiple×d.
-            if (la >= 200)
+            // The 200 mm comparison uses the printed figure multiple×d.
+            if (multiple * d >= 200)
                 sb.Add("=" + MathTools.RoundStr(multiple * d, true) + "mm≥200mm");
             else
                 sb.Add("=" + MathTools.RoundStr(multiple * d, true) + "mm＜200mm");
@@ -160,7 +160,7 @@ namespace Algorithm
                 temp += temp1 + "×";
             sb.Add("=" + temp + "lab");
             sb.Add("="+multiple+"d");
-            if (la >= 200)
+            if (multiple * d >= 200)
                 sb.Add("=" + MathTools.RoundStr(multiple * d, true) + "mm≥200mm");
             else
                 sb.Add("="+MathTools.RoundStr(multiple * d, true) + "mm＜200mm");
