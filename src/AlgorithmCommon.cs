@@ -361,59 +361,59 @@ namespace Algorithm
         /// </summary>
         public static double getPhiOfColumn(double L0, double b)
         {
-            double fy = 0.0;
+            double phi = 0.0;
 
             // Converts L0 to millimetres so the ratio with b has no unit. Without it every ratio
             // would be 1000 times too small.
             L0 = L0 * 1000;   //化为mm 
             if (L0 / b <= 8)
-                fy = 1;
+                phi = 1;
             else if (L0 / b <= 10)
-                fy = 0.98;
+                phi = 0.98;
             else if (L0 / b <= 12)
-                fy = 0.95;
+                phi = 0.95;
             else if (L0 / b <= 14)
-                fy = 0.92;
+                phi = 0.92;
             else if (L0 / b <= 16)
-                fy = 0.87;
+                phi = 0.87;
             else if (L0 / b <= 18)
-                fy = 0.81;
+                phi = 0.81;
             else if (L0 / b <= 20)
-                fy = 0.75;
+                phi = 0.75;
             else if (L0 / b <= 22)
-                fy = 0.7;
+                phi = 0.7;
             else if (L0 / b <= 24)
-                fy = 0.65;
+                phi = 0.65;
             else if (L0 / b <= 26)
-                fy = 0.6;
+                phi = 0.6;
             else if (L0 / b <= 28)
-                fy = 0.56;
+                phi = 0.56;
             else if (L0 / b <= 30)
-                fy = 0.52;
+                phi = 0.52;
             else if (L0 / b <= 32)
-                fy = 0.48;
+                phi = 0.48;
             else if (L0 / b <= 34)
-                fy = 0.44;
+                phi = 0.44;
             else if (L0 / b <= 36)
-                fy = 0.4;
+                phi = 0.4;
             else if (L0 / b <= 38)
-                fy = 0.36;
+                phi = 0.36;
             else if (L0 / b <= 40)
-                fy = 0.32;
+                phi = 0.32;
             else if (L0 / b <= 42)
-                fy = 0.29;
+                phi = 0.29;
             else if (L0 / b <= 44)
-                fy = 0.26;
+                phi = 0.26;
             else if (L0 / b <= 46)
-                fy = 0.23;
+                phi = 0.23;
             else if (L0 / b <= 48)
-                fy = 0.21;
+                phi = 0.21;
             else if (L0 / b <= 50)
-                fy = 0.19;
+                phi = 0.19;
             else
-                fy = 0;
+                phi = 0;
 
-            return fy;
+            return phi;
         }
     }
 

@@ -154,11 +154,11 @@ namespace Algorithm
                     sb.Add("受拉钢筋的抗震锚固长度laE=ζaE×la");
                     break;
 	        }
-            String temp = "";
+            String factors = "";
             // With no factors applied, coefs is empty and the line reads "=lab".
-            foreach (double temp1 in coefs)
-                temp += temp1 + "×";
-            sb.Add("=" + temp + "lab");
+            foreach (double coef in coefs)
+                factors += coef + "×";
+            sb.Add("=" + factors + "lab");
             sb.Add("="+multiple+"d");
             if (multiple * d >= 200)
                 sb.Add("=" + MathTools.RoundStr(multiple * d, true) + "mm≥200mm");

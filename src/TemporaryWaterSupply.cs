@@ -36,18 +36,18 @@ namespace Algorithm
             // Each nums1 entry supplies three values, combined as ns[0]·ns[1]/ns[2] and spread
             // over t. Empty lists contribute zero.
             double q=0;
-            foreach (MultiNumber temp in nums1)
+            foreach (MultiNumber entry in nums1)
             {
-                double[] ns=temp.nums;
+                double[] ns=entry.nums;
                 q += ns[0] * ns[1] / ns[2] /t;
             }
             // 8×3600 converts a shift-day of work into seconds, giving L/s.
             q1 = K1*q*K2/ (8 * 3600);
 
             q = 0;
-            foreach (MultiNumber temp in nums2)
+            foreach (MultiNumber entry in nums2)
             {
-                double[] ns=temp.nums;
+                double[] ns=entry.nums;
                 q += ns[0] * ns[1];
             }
             q2 = K1*q*K3/ (8 * 3600);
@@ -55,10 +55,10 @@ namespace Algorithm
             q3 = P1 * N3 * K4 /t/ (8 * 3600);
             // Living-area use runs over 24 hours rather than a shift.
             q4 = P2 * N4 * K5 / (24 * 3600);
-            double temp1=q1 + q2 + q3 + q4;
+            double q1To4=q1 + q2 + q3 + q4;
             // q5 is never computed here. It must be set before calling, and with its default of 0
             // the else branch is taken whenever any demand exists.
-            if (temp1 <= q5)
+            if (q1To4 <= q5)
             {
                 is1To4Small = true;
                 if (isSmall)
@@ -69,13 +69,13 @@ namespace Algorithm
                 {
                     // With fire demand dominating on a larger site, half of the other demand is
                     // added on top.
-                    Q = (q5 + 0.5 * temp1) * K6;
+                    Q = (q5 + 0.5 * q1To4) * K6;
                 }
             }
             else
             {
                 is1To4Small = false;
-                Q = temp1 * K6;
+                Q = q1To4 * K6;
             }
         }
         public override List<String> simpleResultOutput()

@@ -101,7 +101,7 @@ namespace Algorithm
         public static double ConvertLength_2(double value, LengthUnit originalUnit = LengthUnit.cm)
         {
             double mm = ConvertLengthIntomm(value, originalUnit);
-            return ConvertLengthmmIntoSizeUnit_2(mm);
+            return ConvertLengthmmIntoPropertyUnit_2(mm);
         }
         /// <summary>
         /// For areas. The factor is applied twice, so 1 cm² becomes 100 mm² before being converted
@@ -221,7 +221,7 @@ namespace Algorithm
             }
             return value;
         }
-        private static double ConvertLengthmmIntoSizeUnit_2(double value)
+        private static double ConvertLengthmmIntoPropertyUnit_2(double value)
         {
             switch (SectionPropertyUnit)
             {
