@@ -682,11 +682,9 @@ namespace Algorithm
         public double F;
         public override void calculation()
         {
-            double M=0.0;
-
             // Multiplying by 1000 and dividing by 1000 cancel out, so F equals W × a. Defaults:
             // 2.245 × 1.3 = 2.9185 kN.
-            M = W * 1000;
+            double M = W * 1000;
             F = M * a / 1000.0;
         }
 

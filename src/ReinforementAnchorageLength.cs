@@ -59,7 +59,6 @@ namespace Algorithm
 	        {
                 case EarthquakeType.Four:
                 case EarthquakeType.None:
-                    la *= 1;
                     break;
                 case EarthquakeType.One:
                 case EarthquakeType.Two:
@@ -85,8 +84,7 @@ namespace Algorithm
             // Example: c=4 gives 0.75.
             if(isCSmall&&c>=3&&c<=5)
             {
-                double cc=0;
-                cc=0.8-0.05*(c-3);
+                double cc=0.8-0.05*(c-3);
                 la *= cc;
                 // Only the listed value is rounded, and la keeps the exact factor.
                 coefs.Add(Math.Round(cc,2,MidpointRounding.AwayFromZero));
